@@ -12,7 +12,7 @@ namespace aspnet_regwebadmin.Units
 	/// </summary>
 	public sealed class aspnet_regwebadmin
 	{ static aspnet_regwebadmin()
-	{ System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(aspnet_regwebadmin).TypeHandle);
+	{
 		// Runs the class constructors of the Delphi units this program uses, so their
 		// initialization is done before Main reads parameters or writes output.
 		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Borland.Delphi.Units.System).TypeHandle);
