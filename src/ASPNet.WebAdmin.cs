@@ -44,10 +44,9 @@ namespace aspnet_regwebadmin.Units
 		else
 			ConfigHelper.RemoveASPNetWebAdminGroupedProviderEntry(ConfigHelper.ProviderKind.AspNetAdoProvider);
 	} // try
-	catch (System.Exception __exception_var)
-	{ { Borland.Delphi.Units.System.__exception = __exception_var; System.Exception e = __exception_var;
-		{ TextOutput.Output.WriteWideString(TObjectHelper.ClassName(Borland.Delphi.Units.System.AsClass(e)), 0).WriteWideString(": ", 0).WriteWideString(e.Message, 0).WriteLn();
-		} // with
+	catch (System.Exception e)
+	{ { Borland.Delphi.Units.System.__exception = e;
+		TextOutput.Output.WriteWideString(TObjectHelper.ClassName(Borland.Delphi.Units.System.AsClass(e)), 0).WriteWideString(": ", 0).WriteWideString(e.Message, 0).WriteLn();
 		// Records the exception for the Delphi runtime only while it is handled, then clears it.
 		Borland.Delphi.Units.System.WriteLn();
 		Borland.Delphi.Units.System.__exception = null; }
